@@ -36,12 +36,12 @@ namespace Valnotix.NewClient
             this.pnlZoom = new Valnotix.NewClient.Controls.ValnotixPanel();
             this.trbZoom = new System.Windows.Forms.TrackBar();
             this.pnlRight = new Valnotix.NewClient.Controls.ValnotixPanel();
-            this.btnExit = new Valnotix.NewClient.Controls.ValnotixButtonDefault();
-            this.btnNext = new Valnotix.NewClient.Controls.ValnotixButtonDefault();
-            this.btnPrrior = new Valnotix.NewClient.Controls.ValnotixButtonDefault();
-            this.btnSave = new Valnotix.NewClient.Controls.ValnotixButtonDefault();
-            this.btnZoom2 = new Valnotix.NewClient.Controls.ValnotixButtonDefault();
-            this.btnZoom1 = new Valnotix.NewClient.Controls.ValnotixButtonDefault();
+            this.btnExit = new Valnotix.NewClient.Controls.ValnotixButtonMenu();
+            this.btnNext = new Valnotix.NewClient.Controls.ValnotixButtonMenu();
+            this.btnPrrior = new Valnotix.NewClient.Controls.ValnotixButtonMenu();
+            this.btnSave = new Valnotix.NewClient.Controls.ValnotixButtonMenu();
+            this.btnZoom2 = new Valnotix.NewClient.Controls.ValnotixButtonMenu();
+            this.btnZoom1 = new Valnotix.NewClient.Controls.ValnotixButtonMenu();
             this.panelImages = new Valnotix.NewClient.Controls.ValnotixFlowLayoutPanel(this.components);
             this.pnlImage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbImage)).BeginInit();
@@ -267,12 +267,12 @@ namespace Valnotix.NewClient
         private Controls.ValnotixPanel pnlZoom;
         private System.Windows.Forms.TrackBar trbZoom;
         private Controls.ValnotixPanel pnlRight;
-        private Controls.ValnotixButtonDefault btnZoom1;
-        private Controls.ValnotixButtonDefault btnZoom2;
-        private Controls.ValnotixButtonDefault btnSave;
-        private Controls.ValnotixButtonDefault btnPrrior;
-        private Controls.ValnotixButtonDefault btnNext;
-        private Controls.ValnotixButtonDefault btnExit;
+        private Controls.ValnotixButtonMenu btnZoom1;
+        private Controls.ValnotixButtonMenu btnZoom2;
+        private Controls.ValnotixButtonMenu btnSave;
+        private Controls.ValnotixButtonMenu btnPrrior;
+        private Controls.ValnotixButtonMenu btnNext;
+        private Controls.ValnotixButtonMenu btnExit;
         private Controls.ValnotixFlowLayoutPanel panelImages;//截图缩略图
 
 

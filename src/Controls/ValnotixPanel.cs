@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Valnotix.NewClient.Controls
+{
+    public class ValnotixPanel : Panel
+    {
+    }
+}
