@@ -19,7 +19,8 @@ namespace Valnotix.NewClient
             this.pbIcon.Image = IconOf(icon);
             this.pbIcon.Visible = this.pbIcon.Image != null;
 
-            // The panel flows right to left, so the buttons go in last first.
+            // The panel flows right to left, so the buttons go in last first; the first button,
+            // added last, is the default.
             DialogResult[] results = ResultsOf(buttons);
             for (int i = results.Length - 1; i >= 0; i--)
             {

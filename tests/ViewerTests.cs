@@ -64,7 +64,11 @@ namespace Valnotix.NewClient.Tests
             zoom.Value = 790;
             Click(form, "btnZoom2");
             Assert.Equal("2/3 (800%)", count.Text);
-            Assert.Equal(320, Find<Control>(form, "pbImage").Width);
+            Control image = Find<Control>(form, "pbImage");
+            Assert.Equal(320, image.Width);
+            form.WindowState = FormWindowState.Normal;
+            form.Size = new Size(700, 500);
+            Assert.Equal((Find<Control>(form, "pnlImage").Width - 320) / 2, image.Left);
 
             Click(form, "btnExit");
             Assert.False(Find<Control>(form, "pnlImage").Visible);
