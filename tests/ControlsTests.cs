@@ -50,7 +50,7 @@ namespace Valnotix.NewClient.Tests
         [Fact]
         public void ListBox_draws_item_rows_in_their_color_and_image_rows_with_their_icon()
         {
-            ValnotixListBox items = new ValnotixListBox { Size = new Size(200, 60) };
+            ValnotixListBox items = new ValnotixListBox(new System.ComponentModel.Container()) { Size = new Size(200, 60) };
             items.Items.Add(new ListBoxItem { ItemText = "████", TextColor = Brushes.Red });
             bool red = false;
             using (Bitmap bmp = new Bitmap(200, 60))

@@ -64,7 +64,6 @@ namespace Valnotix.NewClient.Tests
             GlobalVars.m_login_ok = true;
             var devices = DevicesManager.Instance.GetDevicesList();
             devices.Clear();
-            devices.Add(new DeviceInfo());
             bool allowed = true;
             Dialogs.Answer(() => allowed = Functions.CheckUserPermission(null), Expect(Resources.MSGBOX_NO_DEVICE_CONNECTED_MSG));
             Assert.False(allowed);

@@ -18,6 +18,7 @@ namespace Valnotix.NewClient.Controls
         private bool _isTabFocus = true;
         public ValnotixButtonMenu()
         {
+            InitializeComponent();
             try
             {
                 SetStyle(ControlStyles.DoubleBuffer, true);
@@ -186,7 +187,7 @@ namespace Valnotix.NewClient.Controls
             Rectangle tempR = rect;
             tempR = ImageDrawRect.HAlignWithin(textSize, tempR, TextAlign);
             tempR = ImageDrawRect.VAlignWithin(textSize, tempR, TextAlign);
-            StringFormat stringFormat = new StringFormat();
+            using StringFormat stringFormat = new StringFormat();
             stringFormat.HotkeyPrefix = HotkeyPrefix.Show;
             if (RightToLeft == RightToLeft.Yes)
                 stringFormat.FormatFlags = stringFormat.FormatFlags | StringFormatFlags.DirectionRightToLeft;

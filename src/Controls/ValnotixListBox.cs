@@ -57,6 +57,10 @@ namespace Valnotix.NewClient.Controls
         {
             container.Add(this);
             InitializeComponent();
+
+            this.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.ItemHeight = 24;
+            this.DoubleBuffered = true;
         }
 
         public override DrawMode DrawMode
@@ -119,6 +123,7 @@ namespace Valnotix.NewClient.Controls
                     else
                         brush = new SolidBrush(Color.White);
                     e.Graphics.FillRectangle(brush, e.Bounds);
+                    brush.Dispose();
 
 
                     e.DrawFocusRectangle();
@@ -139,11 +144,12 @@ namespace Valnotix.NewClient.Controls
                         g.DrawImage(img, imgRect, 0, 0, img.Width, img.Height,
                          GraphicsUnit.Pixel);
                     
-                    StringFormat sf = new StringFormat();
+                    using StringFormat sf = new StringFormat();
+                    using SolidBrush foreBrush = new SolidBrush(e.ForeColor);
                     sf.LineAlignment = StringAlignment.Center;
 
                     e.Graphics.DrawString(this.Items[e.Index].ToString(),
-                        e.Font, new SolidBrush(e.ForeColor), topRect, sf);
+                        e.Font, foreBrush, topRect, sf);
                 }
                 else
                 {
@@ -167,6 +173,7 @@ namespace Valnotix.NewClient.Controls
                         else
                             backBrush = new System.Drawing.Drawing2D.LinearGradientBrush(fillRect, Color.LightBlue, Color.White, LinearGradientMode.Horizontal);
                         e.Graphics.FillRectangle(backBrush, e.Bounds);
+                        backBrush.Dispose();
 
                         //写文字
                         Rectangle iconRect = e.Bounds;

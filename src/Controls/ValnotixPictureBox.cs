@@ -28,7 +28,8 @@ public class ValnotixPictureBox : PictureBox
         if (Number != -1)
         {
             using SolidBrush g = new SolidBrush(Color.Red);
-            e.Graphics.DrawString(Number.ToString(), new Font("鞖鞻鞽鞯", 15f), g,
+            using Font font = new Font("鞖鞻鞽鞯", 15f);
+            e.Graphics.DrawString(Number.ToString(), font, g,
                 Rectangle.FromLTRB(2, 2, 100, 100));
         }
     }

@@ -25,6 +25,7 @@ namespace Valnotix.NewClient.Controls
         [DebuggerStepThrough()]
         public ValnotixTextBox()
         {
+            InitializeComponent();
         }
 
         #endregion

@@ -38,7 +38,7 @@ namespace Valnotix.NewClient.Util
                     {
                         try
                         {
-                            frmLogin login = new frmLogin();
+                            using frmLogin login = new frmLogin();
                             login.ShowDialog();
                         }
                         catch
@@ -51,7 +51,7 @@ namespace Valnotix.NewClient.Util
                     flag = false;
                     // The no-device check comes only after the login check, so a logged-out user
                     // sees just the login warning.
-                    if (Valnotix.Business.DeviceController.DevicesManager.Instance.GetDevicesList().Count > 1)
+                    if (Valnotix.Business.DeviceController.DevicesManager.Instance.GetDevicesList().Count > 0)
                         MsgBox(Properties.Resources.MSGBOX_DEVICE_NOT_CONNECTED_MS, Resources.MSGBOX_DEVICE_NOT_CONNECTED_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     else
                         MsgBox(Properties.Resources.MSGBOX_NO_DEVICE_CONNECTED_MSG, Resources.MSGBOX_NO_DEVICE_CONNECTED_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -92,7 +92,7 @@ namespace Valnotix.NewClient.Util
                     {
                         try
                         {
-                            frmLogin login = new frmLogin();
+                            using frmLogin login = new frmLogin();
                             login.ShowDialog();
                         }
                         catch
@@ -114,7 +114,7 @@ namespace Valnotix.NewClient.Util
         {
             // Optional arguments pass straight to frmMessageBox; the result is whatever button
             // closed the modal dialog.
-            frmMessageBox f = new frmMessageBox(message, caption, buttons, icon, notifyMe, myBtnText, di);
+            using frmMessageBox f = new frmMessageBox(message, caption, buttons, icon, notifyMe, myBtnText, di);
 
             return f.ShowDialog();
         }
