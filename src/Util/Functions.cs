@@ -4,8 +4,8 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Valnotix.Business.Global;
+using Valnotix.Business.DeviceController;
 using System.Drawing.Imaging;
-using System.Runtime.CompilerServices;
 
 
 namespace Valnotix.NewClient.Util
@@ -20,18 +20,17 @@ namespace Valnotix.NewClient.Util
         static extern int SetWindowPos(IntPtr hwnd, int hWndInsertAfter, int x, int y, int cx, int cy, int wFlags);
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool CheckUserPermission(Valnotix.Business.Entitys.DeviceInfo di)
+        public static bool CheckUserPermission(DeviceInfo di)
         {
             // Returns true only when the user is logged in and di is a connected device that
             // finished initialising; any exception also yields false.
-            bool flag = false;
+            bool permitted = false;
             try
             {
                 // Showing the login dialog does not change the result: the caller still gets false
                 // and must retry the action after logging in.
-                flag = GlobalVars.m_login_ok;
-                if (!flag)
+                permitted = GlobalVars.m_login_ok;
+                if (!permitted)
                 {
                     DialogResult result = MsgBox(Resources.MSGBOX_LOGINWARN_MSG, Resources.MSGBOX_LOGINWARN_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     if (result == DialogResult.OK)
@@ -48,44 +47,43 @@ namespace Valnotix.NewClient.Util
                 }
                 else if (di == null)
                 {
-                    flag = false;
+                    permitted = false;
                     // The no-device check comes only after the login check, so a logged-out user
                     // sees just the login warning.
-                    if (Valnotix.Business.DeviceController.DevicesManager.Instance.GetDevicesList().Count > 0)
-                        MsgBox(Properties.Resources.MSGBOX_DEVICE_NOT_CONNECTED_MS, Resources.MSGBOX_DEVICE_NOT_CONNECTED_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    if (DevicesManager.Instance.GetDevicesList().Count > 0)
+                        MsgBox(Resources.MSGBOX_DEVICE_NOT_CONNECTED_MS, Resources.MSGBOX_DEVICE_NOT_CONNECTED_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     else
-                        MsgBox(Properties.Resources.MSGBOX_NO_DEVICE_CONNECTED_MSG, Resources.MSGBOX_NO_DEVICE_CONNECTED_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MsgBox(Resources.MSGBOX_NO_DEVICE_CONNECTED_MSG, Resources.MSGBOX_NO_DEVICE_CONNECTED_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 else if (!di.IsDeviceInitOk)
                 {
-                    flag = false;
+                    permitted = false;
                     String msg = Resources.MSGBOX_DEVICE_IS_INIT_MSG;
                     // Android devices get their own initialising message; any other platform name
                     // falls back to the generic one.
                     if ("android".Equals(di.SummaryDevice.SyspfName))
                         msg = Resources.MSGBOX_DEVICE_IS_INIT_ANDROID_MSG;
-                    DialogResult result = MsgBox(msg, Resources.MSGBOX_DEVICE_IS_INIT_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MsgBox(msg, Resources.MSGBOX_DEVICE_IS_INIT_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 else
-                    flag = true;
+                    permitted = true;
             }
             catch
             {
                 //nothing to do
             }
-            return flag;
+            return permitted;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool CheckUserPermission()
         {
             // Checks login only, with no device check; use the overload taking a DeviceInfo when
             // an action needs a ready device.
-            bool flag = false;
+            bool permitted = false;
             try
             {
-                flag = GlobalVars.m_login_ok;
-                if (!flag)
+                permitted = GlobalVars.m_login_ok;
+                if (!permitted)
                 {
                     DialogResult result = MsgBox(Resources.MSGBOX_LOGINWARN_MSG, Resources.MSGBOX_LOGINWARN_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     if (result == DialogResult.OK)
@@ -105,11 +103,10 @@ namespace Valnotix.NewClient.Util
             {
                 //nothing to do
             }
-            return flag;
+            return permitted;
         }
 
         //一个自定制的对话框，该对话框的标题显得更友好
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DialogResult MsgBox(string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, bool notifyMe = false, string myBtnText = null, DeviceInfo di = null)
         {
             // Optional arguments pass straight to frmMessageBox; the result is whatever button
@@ -120,7 +117,6 @@ namespace Valnotix.NewClient.Util
         }
 
         //使一个窗口总是在最前面
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetWindowPosEx(Form form)
         {
             // HWND_TOPMOST keeps the window above non-topmost windows, and passing its current
