@@ -1,18 +1,16 @@
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace NoticeHelpers
 {
     internal class OneTimeNotice
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ShowOnce()
         {
-            if (!OneTimeNotice.shown)
+            if (!shown)
             {
                 // The flag is set before the message box opens, so a second call while the modal
                 // box is still up shows nothing.
-                OneTimeNotice.shown = true;
+                shown = true;
                 MessageBox.Show(aQSS7fFi4R2sm6MPls.rmoCFk73NInM98RqPB.HBd7lfG1g(48998));
             }
         }
