@@ -120,11 +120,11 @@ namespace Valnotix.NewClient.Controls
             if (Focused)
             {
                 if (_state != State.MouseDown)
-                    stateTemp = 3;
+                    stateTemp = (int)State.MouseDown;
             }
             else
                 if (_IsSelected)
-                    stateTemp = 3;
+                    stateTemp = (int)State.MouseDown;
             Rectangle rect = ClientRectangle;
             Graphics g = e.Graphics;
             // The parent background is painted first so the transparent BackColor shows through
@@ -173,8 +173,7 @@ namespace Valnotix.NewClient.Controls
             // The icon is drawn only when both sides are non-zero.
             if ((imgSize.Width * imgSize.Height) != 0)
             {
-                Rectangle temp = rect;
-                temp = ImageDrawRect.HAlignWithin(imgSize, temp, ImageAlign);
+                Rectangle temp = ImageDrawRect.HAlignWithin(imgSize, rect, ImageAlign);
                 temp = ImageDrawRect.VAlignWithin(imgSize, temp, ImageAlign);
                 if (!Enabled)
                     ControlPaint.DrawImageDisabled(g, img, temp.Left, temp.Top, this.BackColor);
@@ -184,8 +183,7 @@ namespace Valnotix.NewClient.Controls
             #endregion
 
             #region 文字
-            Rectangle tempR = rect;
-            tempR = ImageDrawRect.HAlignWithin(textSize, tempR, TextAlign);
+            Rectangle tempR = ImageDrawRect.HAlignWithin(textSize, rect, TextAlign);
             tempR = ImageDrawRect.VAlignWithin(textSize, tempR, TextAlign);
             using StringFormat stringFormat = new StringFormat();
             stringFormat.HotkeyPrefix = HotkeyPrefix.Show;

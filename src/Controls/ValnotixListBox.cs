@@ -117,7 +117,7 @@ namespace Valnotix.NewClient.Controls
                 if (this.ImageList != null && ImageList.Images.Count > 1)
                 {
 
-                    Brush brush = Brushes.Black;
+                    Brush brush;
                     if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                         brush = new SolidBrush(RowBackColorSel);
                     else
@@ -158,7 +158,7 @@ namespace Valnotix.NewClient.Controls
                         // base.OnDrawItem.
                         if (e.Index < 0) return;
                         // Any other item type throws here, and the catch leaves the row unpainted.
-                        ListBoxItem d= (ListBoxItem)Items[e.Index];
+                        ListBoxItem item = (ListBoxItem)Items[e.Index];
 
                         e.DrawBackground();
 
@@ -166,25 +166,19 @@ namespace Valnotix.NewClient.Controls
                         // The brush spans the control width rather than the row, so selected rows
                         // fade from light blue at the left to white at the control's right edge.
                         Rectangle fillRect = new Rectangle(0, 0, this.Width, 100);
-                        bool b = (e.State & DrawItemState.Selected) == DrawItemState.Selected;
-                        LinearGradientBrush backBrush = null;
-                        if (!b)
-                            backBrush = new System.Drawing.Drawing2D.LinearGradientBrush(fillRect, Color.White, Color.White, LinearGradientMode.Horizontal);
+                        bool selected = (e.State & DrawItemState.Selected) == DrawItemState.Selected;
+                        LinearGradientBrush backBrush;
+                        if (!selected)
+                            backBrush = new LinearGradientBrush(fillRect, Color.White, Color.White, LinearGradientMode.Horizontal);
                         else
-                            backBrush = new System.Drawing.Drawing2D.LinearGradientBrush(fillRect, Color.LightBlue, Color.White, LinearGradientMode.Horizontal);
+                            backBrush = new LinearGradientBrush(fillRect, Color.LightBlue, Color.White, LinearGradientMode.Horizontal);
                         e.Graphics.FillRectangle(backBrush, e.Bounds);
                         backBrush.Dispose();
 
                         //写文字
-                        Rectangle iconRect = e.Bounds;
-                        string text = d.ItemText;
+                        string text = item.ItemText;
 
-                        SizeF sizef = e.Graphics.MeasureString(text, this.Font);
-
-                        iconRect.Y = iconRect.Height / 2 - (int)(sizef.Height / 2) + e.Bounds.Y;
-                        iconRect.X = 2;
-
-                        e.Graphics.DrawString(text, e.Font, d.TextColor, e.Bounds, StringFormat.GenericDefault);
+                        e.Graphics.DrawString(text, e.Font, item.TextColor, e.Bounds, StringFormat.GenericDefault);
                         e.DrawFocusRectangle();
 
                     }

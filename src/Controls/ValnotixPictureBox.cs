@@ -27,9 +27,9 @@ public class ValnotixPictureBox : PictureBox
         base.OnPaint(e);
         if (Number != -1)
         {
-            using SolidBrush g = new SolidBrush(Color.Red);
+            using SolidBrush brush = new SolidBrush(Color.Red);
             using Font font = new Font("鞖鞻鞽鞯", 15f);
-            e.Graphics.DrawString(Number.ToString(), font, g,
+            e.Graphics.DrawString(Number.ToString(), font, brush,
                 Rectangle.FromLTRB(2, 2, 100, 100));
         }
     }
