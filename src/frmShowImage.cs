@@ -15,7 +15,6 @@ namespace Valnotix.NewClient
         {
             // cParent must be a ValnotixFlowLayoutPanel, or this cast throws.
             this.parentFlp = (ValnotixFlowLayoutPanel)cParent;
-            this.panelImages = (ValnotixFlowLayoutPanel)cParent;
             this.nowStepId = step;
             this.InitializeComponent();
             this.WindowState = FormWindowState.Maximized;
